@@ -112,12 +112,12 @@ namespace Obsalin
                     IntervalDetailMin.Text = "0";
                 if (IntervalDetailMax.Text == "")
                     IntervalDetailMax.Text = "0";
-                if (StringHelper.Right(FilterUrls.Text, 1) == "|||")
+                if (StringHelper.Right(FilterUrls.Text, 1) == "|")
                     FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
 
                 m = "3";
                 Session.Cfg.Username = Username.Text;
-                Session.Cfg.Password = Password.Text.EncryptRSA("YOUR_RSA_PUBLIC_KEY");
+                Session.Cfg.Password = Password.Text.EncryptRSA(App.RsaPublicKey);
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
@@ -126,7 +126,7 @@ namespace Obsalin
                 Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
                 Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 Session.Cfg.FilterUrls = FilterUrls.Text;
-                Session.LastUpdate = DateTime.Now;
+                Session.LastUpdate = DateTime.UtcNow;
             }
             catch (Exception ex)
             {
@@ -148,7 +148,7 @@ namespace Obsalin
 
             if (string.IsNullOrEmpty(cfg.Password) == false)
             {
-                Password.Text = cfg.Password.DecryptRSA("YOUR_RSA_PRIVATE_KEY");
+                Password.Text = cfg.Password.DecryptRSA(App.RsaPrivateKey);
             }
 
             FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
@@ -179,7 +179,7 @@ namespace Obsalin
             LblOptions.Text = T.Options;
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
             LblInterval.Text = T.Interval;
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
             LblSecond1.Text = T.Seconds;

@@ -1,3 +1,4 @@
+using System;
 using Obsalin;
 using Newtonsoft.Json.Linq;
 using Serenity.Services;
@@ -31,5 +32,28 @@ namespace Obsalin
         public string phone { get; set; }
         public OlxShowroomAddress showroom_address { get; set; }
         public string verification_status { get; set; }
+    }
+    public class OlxUserImages { }
+    public class OlxShowroomAddress { }
+
+    public class LeadTarget
+    {
+        public string Id { get; set; }
+        public string Title { get; set; }
+        public string Url { get; set; }
+        public string UserId { get; set; }
+    }
+    public class Lead
+    {
+        public string Id { get; set; }
+        public string Title { get; set; }
+        public string Url { get; set; }
+        public string Name { get; set; }
+        public string Phone { get; set; }
+    }
+    public class Log
+    {
+        public DateTime Time { get; set; }
+        public string Message { get; set; }
     }
 }

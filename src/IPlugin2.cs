@@ -1,0 +1,16 @@
+using System.Threading.Tasks;
+
+namespace Obsalin
+{
+    /// <summary>
+    /// What the host program calls on each plug-in it loads.
+    /// </summary>
+    public interface IPlugin2
+    {
+        string Name();
+        FrmTemplate PluginForm();
+        Task Start();
+        void Stop();
+        void ResetCount();
+    }
+}

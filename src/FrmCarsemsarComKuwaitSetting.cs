@@ -131,6 +131,9 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"FrmCarsemsarComKuwaitSetting > btnOK_Click > {m} > {ex.Message}", "EXCEPTION");
+                // Keep the dialog open, so that half-read settings aren't written, and say why.
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text);
             }
         }
 

@@ -133,6 +133,15 @@ public class PluginTests
         Assert.Equal("secret", Find<TextBox>(again, "Password").Text);
         Assert.Equal("{965}", Find<ComboBox>(again, "PhoneFormat").Text);
 
+        // A non-number keeps the dialog open and says why.
+        Find<TextBox>(again, "IntervalListMin").Text = "x";
+        string shown = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 100, Enabled = true };
+        timer.Tick += (s, e) => { timer.Stop(); var box = Application.OpenForms.Cast<Form>().Last(); shown = box.Text; box.Close(); };
+        Find<Button>(again, "btnOK").PerformClick();
+        Assert.Equal(DialogResult.None, again.DialogResult);
+        Assert.Equal(again.Text, shown);
+
         Find<Button>(again, "BtnReset").PerformClick();
         Assert.Equal(new[] { "", "", "1", "5" },
             new[] { "Username", "Password", "IntervalListMin", "IntervalDetailMax" }.Select(n => Find<TextBox>(again, n).Text));

@@ -4,7 +4,7 @@ using Newtonsoft.Json.Linq;
 using Serenity.Services;
 using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Web.WebView2.Core;
-using SunnyUI;
+using Sunny.UI;
 using Dom = Microsoft.Web.WebView2.Core.DevToolsProtocolExtension.DOM;
 using System.Security.Policy;
 using Mapster;

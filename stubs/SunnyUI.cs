@@ -1,6 +1,6 @@
 // Stand-in for the SunnyUI control library, which NuGet doesn't serve here: the controls and the
 // config base that the plug-in uses, on plain WinForms controls. Also the empty namespaces that the
-// given using lines name (Serenity, SunnyUI, the WebView2 DevTools protocol extension).
+// given using lines name (Serenity, the WebView2 DevTools protocol extension).
 using System.Windows.Forms;
 
 namespace Sunny.UI
@@ -36,6 +36,5 @@ namespace Sunny.UI
     }
 }
 
-namespace SunnyUI { }
 namespace Serenity.Services { }
 namespace Microsoft.Web.WebView2.Core.DevToolsProtocolExtension.DOM { }

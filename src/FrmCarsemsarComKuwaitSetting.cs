@@ -82,8 +82,7 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            var defaultCfg = new AppSettings();
-            SetCfg(defaultCfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
@@ -208,9 +207,9 @@ namespace Obsalin
 
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var arrFormatPhone = FilterPhoneInitial.Text.Split(new string[] { ";;" }, StringSplitOptions.None);
+                        var arrPhoneInitial = FilterPhoneInitial.Text.Split(new string[] { ";;" }, StringSplitOptions.None);
                         var arrPhoneFormat = new List<string>();
-                        foreach (var a in arrFormatPhone)
+                        foreach (var a in arrPhoneInitial)
                         {
                             arrPhoneFormat.Add(formatPhone + a + "<br/>");
                         }
@@ -221,10 +220,10 @@ namespace Obsalin
             }
             catch (Exception ex) 
             {
-                App.Debug("" + ex.Message, "THIS#340#EXCEPTION");
+                App.Debug(ex.Message, "THIS#340#EXCEPTION");
             }
 
-            FilterPhoneInitialInfo.Text = result + "<br/>" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = result + "<br/>" + CT.Current.PhoneInitial;
 
         }
 
